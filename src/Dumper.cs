@@ -33,8 +33,8 @@ namespace Crawler
         /// </summary>
         public void CreateDirectoryStructure(String filePath)
         {
-            filePath = filePath.Replace("/", "\\\\");
-            filePath = filePath.Substring(0, filePath.LastIndexOf('\\'));
+            filePath = filePath.Replace('/', Path.DirectorySeparatorChar);
+            filePath = filePath.Substring(0, filePath.LastIndexOf(Path.DirectorySeparatorChar));
             if (!Directory.Exists(filePath))
                 Directory.CreateDirectory(filePath);
         }    
