@@ -1,8 +1,7 @@
 namespace Crawler
 {
     /// <summary>
-    /// Contract of the crawler's central factory, which hands out the
-    /// download store and the Mapper.
+    /// Contract of the crawler's factory of download store and Mapper.
     /// </summary>
     public interface ICentralFactory
     {

@@ -3,8 +3,7 @@ namespace Crawler
     using System.Web.UI;
 
     /// <summary>
-    /// Contract of the Mapper: GetNext gives the next Pair of the
-    /// resource's IKey and its local path.
+    /// Contract of the Mapper of crawled web resources to local paths.
     /// </summary>
     public interface IMapper
     {

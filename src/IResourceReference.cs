@@ -3,8 +3,7 @@ namespace Crawler
     using System;
 
     /// <summary>
-    /// Contract of a crawled web resource: StreamDump gives the text of a
-    /// Dumpable, or else the path of the downloaded file.
+    /// Contract of a crawled web resource.
     /// </summary>
     public interface IResourceReference
     {
