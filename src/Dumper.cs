@@ -62,22 +62,28 @@ namespace Crawler
             {
                 File.Move(sourcePath, destinationPath);
             }
-            catch (FileNotFoundException)
+            catch (IOException)
             { }
         }
 
         private void CopyFile(IKey key, String destinationPath)
         {
             dumping = true;
-            resourceReference = downloadStore.GetResource(key);
+            try
+            {
+                resourceReference = downloadStore.GetResource(key);
 
-            if (resourceReference is Dumpable)
-                CopyDumpableFile(resourceReference.StreamDump(), destinationPath);
-            else
-                CopyNonDumpableFile(resourceReference.StreamDump(), destinationPath);
+                if (resourceReference is Dumpable)
+                    CopyDumpableFile(resourceReference.StreamDump(), destinationPath);
+                else
+                    CopyNonDumpableFile(resourceReference.StreamDump(), destinationPath);
 
-            Logger.LogFile(key.ToString());
-            dumping = false;
+                Logger.LogFile(key.ToString());
+            }
+            finally
+            {
+                dumping = false;
+            }
         }
 
         public void NotifyDumperAboutEntryAdditionToMapper(Object sender, EntryAddedToMapperArgs args)
@@ -86,8 +92,8 @@ namespace Crawler
             while (notificationCount > 0 && !dumping)
             {
                 Pair p = mapper.GetNext();
-                this.CopyFile(p.First as IKey, p.Second as String);
                 notificationCount--;
+                this.CopyFile(p.First as IKey, p.Second as String);
             }
         }
     }

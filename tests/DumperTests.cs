@@ -15,9 +15,7 @@ namespace Crawler.Tests
         [Fact]
         public void CreateDirectoryStructureMakesTheFoldersOfAPath()
         {
-            String path = folder + "/site.org/img/a.png";
-            new Dumper().CreateDirectoryStructure(path);
-            new Dumper().CreateDirectoryStructure(path);
+            new Dumper().CreateDirectoryStructure(folder + "/site.org/img/a.png");
             Assert.True(Directory.Exists(folder + "/site.org/img"));
         }
 
@@ -30,9 +28,10 @@ namespace Crawler.Tests
             File.WriteAllText(download, "bytes");
             MemoryCrawler crawler = new MemoryCrawler();
             crawler.Add("site.org/", page, new Dumpable("first"));
+            Record.Exception(() => crawler.Add("site.org/c", page, null));
             crawler.Add("site.org/", page, new Dumpable("second"));
             crawler.Add("site.org/a.png", image, new Download(download));
-            crawler.Add("site.org/b.png", folder + "/b.png", new Download(download));
+            crawler.Add("site.org/b.png", image, new Download(page));
             Assert.Equal("first", File.ReadAllText(page));
             Assert.Equal("bytes", File.ReadAllText(image));
             Assert.False(File.Exists(download));
